@@ -33,12 +33,12 @@ public class playercontroller : MonoBehaviour
 
         float horizontal = Input.GetAxis("Horizontal");
 
-        // Speed 5 at 60 fps gives 5 × 1/60 × 200 ≈ 16.7 horizontal velocity, and vertical velocity
+        // Speed 5 gives 5 × 200/60 ≈ 16.7 horizontal velocity at any frame rate, and vertical velocity
         // is kept.
         Vector2 multipliedVec = new Vector2(
  horizontal
  * speed
- * Time.deltaTime * 200
+ * 200 / 60f
 , rb.velocity.y);
         rb.velocity = multipliedVec;
 

@@ -54,7 +54,7 @@ public class JobTests
             Input.pressed.Add(key);
             Steps(1);
         }
-        Assert.Equal(-5 * Time.deltaTime * 200, rb.velocity.x, 3);
+        Assert.Equal(-5 * 200 / 60f, rb.velocity.x, 3);
         Assert.Equal(16, rb.velocity.y);
         Hit(player, "wall");
         Input.pressed.Add(KeyCode.Space);
