@@ -35,12 +35,11 @@ public class playercontroller : MonoBehaviour
 
         // Speed 5 gives 5 × 200/60 ≈ 16.7 horizontal velocity at any frame rate, and vertical velocity
         // is kept.
-        Vector2 multipliedVec = new Vector2(
+        rb.velocity = new Vector2(
  horizontal
  * speed
  * 200 / 60f
 , rb.velocity.y);
-        rb.velocity = multipliedVec;
 
 
     }

@@ -19,6 +19,6 @@ public class sahne : MonoBehaviour
     /// </summary>
     public void Sahne(string sahne_adı)
     {
-        SceneManager.LoadScene((sahne_adı));
+        SceneManager.LoadScene(sahne_adı);
     }
 }
